@@ -8,7 +8,7 @@ namespace LandeRen.Foundation.Crypto
         KeyType GetType();
         /// <summary>
         /// This method returns the raw key. The raw key returned can never be used
-        /// to instantiate new karrier objects to encrypt/decrypt. It has to be
+        /// to instantiate new cipher objects to encrypt/decrypt. It has to be
         /// wrapped inside an Crypto Key securely.
         /// </summary>
         /// 
